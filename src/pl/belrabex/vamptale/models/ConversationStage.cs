@@ -1,5 +1,4 @@
 using System;
-using pl.belrabex.vamptale.models.loader;
 using WpfModels;
 
 namespace pl.belrabex.vamptale.models
