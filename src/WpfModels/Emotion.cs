@@ -45,6 +45,7 @@ namespace WpfModels
             {
                 centerTextureFilePath = value;
                 OnPropertyChanged("CenterTextureFilePath");
+                OnPropertyChanged("CenterTextureFileName");
             }
         }
 
@@ -56,6 +57,7 @@ namespace WpfModels
             {
                 rightTextureFilePath = value;
                 OnPropertyChanged("RightTextureFilePath");
+                OnPropertyChanged("RightTextureFileName");
             }
         }
 

@@ -39,7 +39,10 @@ namespace DialogueModels.Tests
             Emotion emotion = new Emotion();
             raised = Record(emotion);
             emotion.LeftTextureFilePath = "a.png";
-            Assert.Equal(new[] { "LeftTextureFilePath", "LeftTextureFileName" }, raised);
+            emotion.CenterTextureFilePath = "b.png";
+            emotion.RightTextureFilePath = "c.png";
+            Assert.Equal(new[] { "LeftTextureFilePath", "LeftTextureFileName", "CenterTextureFilePath", "CenterTextureFileName",
+                "RightTextureFilePath", "RightTextureFileName" }, raised);
         }
 
         [Fact]
