@@ -33,7 +33,7 @@ namespace DialogueModels.Tests
         }
 
         [Fact]
-        public void J2_MissionListsOnlyItsOwnConversationsInDirectoryOrder()
+        public void MissionListsOnlyItsOwnConversationsInDirectoryOrder()
         {
             Mission first = new Mission();
             Mission other = new Mission();
@@ -45,7 +45,7 @@ namespace DialogueModels.Tests
         }
 
         [Fact]
-        public void J3_EmotionGivesFileNamesAndEnginePaths()
+        public void EmotionGivesFileNamesAndEnginePaths()
         {
             Emotion emotion = new Emotion { LeftTextureFilePath = Resource("hero.png"), RightTextureFilePath = Resource("right.png") };
             Assert.Equal("hero.png", emotion.LeftTextureFileName);
@@ -69,7 +69,7 @@ namespace DialogueModels.Tests
         }
 
         [Fact]
-        public void J5_ExportKeepsTheTreeAndTheEnginePathsOfItsTime()
+        public void ExportKeepsTheTreeAndTheEnginePathsOfItsTime()
         {
             Chapter chapter = new Chapter { Name = "Chapter" };
             Mission first = new Mission(chapter) { Name = "First" };

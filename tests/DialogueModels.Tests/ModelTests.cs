@@ -18,7 +18,7 @@ namespace DialogueModels.Tests
         }
 
         [Fact]
-        public void J1_EditsRaisePropertyChangedForBoundViews()
+        public void EditsRaisePropertyChangedForBoundViews()
         {
             Chapter chapter = new Chapter();
             List<string> raised = Record(chapter);
@@ -46,7 +46,7 @@ namespace DialogueModels.Tests
         }
 
         [Fact]
-        public void J4_ClonesCopyMissionsAndShareIdAndParent()
+        public void ClonesCopyMissionsAndShareIdAndParent()
         {
             Chapter chapter = new Chapter { Name = "Chapter" };
             chapter.Missions.Add(new Mission(chapter) { ID = "m1", Name = "First" });
@@ -66,7 +66,7 @@ namespace DialogueModels.Tests
         }
 
         [Fact]
-        public void J6_RefreshAllRaisesEachPublicPropertyOnce()
+        public void RefreshAllRaisesEachPublicPropertyOnce()
         {
             Mission mission = new Mission();
             List<string> raised = Record(mission);
@@ -89,7 +89,7 @@ namespace DialogueModels.Tests
 #pragma warning restore SYSLIB0011
 
         [Fact]
-        public void J7_ExportAndGameStateSurviveSaveAndRestore()
+        public void ExportAndGameStateSurviveSaveAndRestore()
         {
             Export.Emotion angry = new Export.Emotion { Name = "Angry", LeftTextureUnityFileNamePath = "Portraits/angry" };
             Export.Character hero = new Export.Character { Name = "Hero" };
