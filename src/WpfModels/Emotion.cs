@@ -107,14 +107,14 @@ namespace WpfModels
                 if (!String.IsNullOrEmpty(leftTextureFilePath))
                 {
                     // Replace removes every occurrence of the root, not only a leading one.
-                    string @value = leftTextureFilePath.Replace(DialogueDirectory.GetInstance().ProjectDirectoryRoot, "");
+                    string resourcePath = leftTextureFilePath.Replace(DialogueDirectory.GetInstance().ProjectDirectoryRoot, "");
                     // This uses the current platform's separator, so a path written with the other
                     // separator keeps its Assets and Resources part.
-                    @value = @value.Replace(Path.DirectorySeparatorChar + "Assets" + Path.DirectorySeparatorChar + "Resources" + Path.DirectorySeparatorChar, "");
+                    resourcePath = resourcePath.Replace(Path.DirectorySeparatorChar + "Assets" + Path.DirectorySeparatorChar + "Resources" + Path.DirectorySeparatorChar, "");
                     // Drops the extension by swapping the file name for its extension-less form. A
                     // folder name equal to the file name would be changed as well.
-                    @value = @value.Replace(LeftTextureFileName, Path.GetFileNameWithoutExtension(LeftTextureFilePath));
-                    return @value;
+                    resourcePath = resourcePath.Replace(LeftTextureFileName, Path.GetFileNameWithoutExtension(LeftTextureFilePath));
+                    return resourcePath;
                 }
                 return null;
             }
@@ -128,10 +128,10 @@ namespace WpfModels
             {
                 if (!String.IsNullOrEmpty(centerTextureFilePath))
                 {
-                    string @value = centerTextureFilePath.Replace(DialogueDirectory.GetInstance().ProjectDirectoryRoot, "");
-                    @value = @value.Replace(Path.DirectorySeparatorChar + "Assets" + Path.DirectorySeparatorChar + "Resources" + Path.DirectorySeparatorChar, "");
-                    @value = @value.Replace(CenterTextureFileName, Path.GetFileNameWithoutExtension(CenterTextureFilePath));
-                    return @value;
+                    string resourcePath = centerTextureFilePath.Replace(DialogueDirectory.GetInstance().ProjectDirectoryRoot, "");
+                    resourcePath = resourcePath.Replace(Path.DirectorySeparatorChar + "Assets" + Path.DirectorySeparatorChar + "Resources" + Path.DirectorySeparatorChar, "");
+                    resourcePath = resourcePath.Replace(CenterTextureFileName, Path.GetFileNameWithoutExtension(CenterTextureFilePath));
+                    return resourcePath;
                 }
                 return null;
             }
@@ -145,10 +145,10 @@ namespace WpfModels
             {
                 if (!String.IsNullOrEmpty(rightTextureFilePath))
                 {
-                    string @value = rightTextureFilePath.Replace(DialogueDirectory.GetInstance().ProjectDirectoryRoot, "");
-                    @value =@value.Replace(Path.DirectorySeparatorChar + "Assets" + Path.DirectorySeparatorChar +"Resources" + Path.DirectorySeparatorChar, "");
-                    @value = @value.Replace(RightTextureFileName, Path.GetFileNameWithoutExtension(RightTextureFilePath));
-                    return @value;
+                    string resourcePath = rightTextureFilePath.Replace(DialogueDirectory.GetInstance().ProjectDirectoryRoot, "");
+                    resourcePath =resourcePath.Replace(Path.DirectorySeparatorChar + "Assets" + Path.DirectorySeparatorChar +"Resources" + Path.DirectorySeparatorChar, "");
+                    resourcePath = resourcePath.Replace(RightTextureFileName, Path.GetFileNameWithoutExtension(RightTextureFilePath));
+                    return resourcePath;
                 }
                 return null;
             
