@@ -29,11 +29,10 @@ namespace WpfModels
         public pl.belrabex.vamptale.models.Conversation CloneAsList()
         {
             System.Console.WriteLine("         Cloning Conversation: " + this.Name);
-            pl.belrabex.vamptale.models.Conversation conversation = new pl.belrabex.vamptale.models.Conversation
+            return new pl.belrabex.vamptale.models.Conversation
             {
                 Name = this.Name
             };
-            return conversation;
         }
     }
 }

@@ -240,8 +240,7 @@ namespace WpfModels
         /// </summary>
         public object Clone()
         {
-            Emotion clone = new Emotion(this);
-            return clone;
+            return new Emotion(this);
         }
 
         /// <summary>

@@ -121,18 +121,16 @@ namespace WpfModels
         /// </summary>
         public object Clone()
         {
-            Mission clone = new Mission(this);
-            return clone;
+            return new Mission(this);
         }
         public pl.belrabex.vamptale.models.Mission CloneAsList()
         {
             System.Console.WriteLine("      Cloning Mission: " + this.Name);
-            pl.belrabex.vamptale.models.Mission mission = new pl.belrabex.vamptale.models.Mission
+            return new pl.belrabex.vamptale.models.Mission
             {
                 Name = this.Name,
                 Conversations = this.ConversationsAsList()
             };
-            return mission;
         }
         /// <summary>
         /// Refresh all properties, needed in case of using Binding with Listview which
