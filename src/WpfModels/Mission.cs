@@ -42,7 +42,7 @@ namespace WpfModels
         #region Properties
 
         /// <summary>
-        /// Gets all conversations which are children in this DirectoryObject.
+        /// Gets all conversations which are children in this mission.
         /// </summary>
         public ReadOnlyCollection<Conversation> Conversations
         {
@@ -68,7 +68,7 @@ namespace WpfModels
         /// <summary>
         /// Exports each conversation of this mission, keeping the directory's order.
         /// </summary>
-        public System.Collections.Generic.IList<pl.belrabex.vamptale.models.Conversation> ConversationsAsList()
+        public IList<pl.belrabex.vamptale.models.Conversation> ConversationsAsList()
         {
             System.Console.WriteLine("      Preparing for recursive Conversations Cloning");
             IList<pl.belrabex.vamptale.models.Conversation> convs = new List<pl.belrabex.vamptale.models.Conversation>();
@@ -94,7 +94,7 @@ namespace WpfModels
             set
             {
                 // Notifies only on a real change, so setting the same value again raises nothing.
-                if (!(this.isExpanded == value))
+                if (this.isExpanded != value)
                 {
                     this.isExpanded = value;
                     this.OnPropertyChanged("IsExpanded");
